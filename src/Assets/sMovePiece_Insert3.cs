@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class sMovePieceUp : MonoBehaviour
+{
+	public void Start()
+	{
+		if (!(Time.time > 20f))
+		{
+			float num = Time.deltaTime * 1;
+			transform.Translate(0, num, 0);
+		}
+	}
+	
+	public void Main()
+	{
+	}
+}

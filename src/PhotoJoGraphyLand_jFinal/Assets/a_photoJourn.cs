@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class EmptyBehaviour : MonoBehaviour
+{
+	public void Main()
+	{
+	}
+}

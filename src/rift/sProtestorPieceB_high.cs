@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class sProtestorPieceB_high : MonoBehaviour
+{
+	// Public variables
+	public Texture2D anotherTexture3;
+	public Texture2D anotherTexture4;
+
+	// Static variables
+	public static int ProtestorB = 0;
+
+	// Update is called once per frame
+	public void Update()
+	{
+		bool visibleOnCamera = true;
+		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && sClosestPiece1.ProtestorPieceB == 1)
+		{
+			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			ProtestorB = 0;
+		}
+		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatusB == 1)
+		{
+			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			ProtestorB = 1;
+		}
+		if (((Renderer) GetComponent("Renderer")).isVisible != visibleOnCamera && sClosestPiece1.ProtestorPieceB != 1)
+		{
+			ProtestorB = 0;
+		}
+	}
+
+	public void Main()
+	{
+	}
+
+	public sProtestorPieceB_high()
+	{
+	}
+}

@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class sProtestorPieceC_high : MonoBehaviour
+{
+	// Public variables
+	public Texture2D anotherTexture3;
+	public Texture2D anotherTexture4;
+
+	// Static variables
+	public static int ProtestorC = 0;
+
+	// Update is called once per frame
+	public void Update()
+	{
+		bool visibleOnCamera = true;
+		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && sClosestPiece1.ProtestorPieceC == 1)
+		{
+			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			ProtestorC = 0;
+		}
+		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatusC == 1)
+		{
+			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			ProtestorC = 1;
+		}
+		if (((Renderer) GetComponent("Renderer")).isVisible != visibleOnCamera && sClosestPiece1.ProtestorPieceC != 1)
+		{
+			ProtestorC = 0;
+		}
+	}
+
+	public void Main()
+	{
+	}
+
+	public sProtestorPieceC_high()
+	{
+	}
+}

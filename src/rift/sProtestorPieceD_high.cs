@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class sProtestorPieceD_high : MonoBehaviour
+{
+	// Public variables
+	public Texture2D anotherTexture3;
+	public Texture2D anotherTexture4;
+	public Texture2D anotherTexture5;
+
+	// Static variables
+	public static int ProtestorD = 0;
+
+	// Update is called once per frame
+	public void Update()
+	{
+		bool visibleOnCamera = true;
+		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && sClosestPiece1.ProtestorPieceD == 1)
+		{
+			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			ProtestorD = 0;
+		}
+		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatusD == 1)
+		{
+			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			ProtestorD = 1;
+		}
+	}
+
+	public void Main()
+	{
+	}
+
+	public sProtestorPieceD_high()
+	{
+	}
+}

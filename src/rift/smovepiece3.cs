@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class smovepiece3 : MonoBehaviour
+{
+	public void Start()
+	{
+		if (!(Time.time > 25))
+		{
+			float CompassMove = Time.deltaTime * 1;
+			transform.Translate(0, CompassMove, 0);
+		}
+	}
+
+	public void Main()
+	{
+	}
+
+	public smovepiece3()
+	{
+	}
+}
