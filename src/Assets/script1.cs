@@ -35,6 +35,10 @@ public class sClosestPiece1 : MonoBehaviour
 	public void Update()
 	{
 		sClosestPiece1 sClosestPiece2 = this;
+		if (Input.GetKeyDown(KeyCode.Mouse0))
+		{
+			camClick = checked(camClick + 1);
+		}
 		sClosestPiece2.FindClosestEnemy();
 		sClosestPiece2.pFindClosestEnemy();
 		sClosestPiece2.FindClosestEnemy2();
