@@ -149,12 +149,10 @@ namespace UnityEngine
 
 	public class Camera : Component
 	{
-		public float fieldOfView = 60;
-
-		// From the camera's position through point of its view; (0.5, 0.5) is straight along its forward axis.
+		// From the camera's position through point of its view (60 degrees high); (0.5, 0.5) is straight along its forward axis.
 		public Ray ViewportPointToRay(Vector3 point)
 		{
-			float height = (float)Math.Tan(fieldOfView * Math.PI / 360), width = height * Screen.width / Screen.height;
+			float height = (float)Math.Tan(Math.PI / 6), width = height * Screen.width / Screen.height;
 			return new Ray(transform.position, transform.forward + transform.right * ((point.x * 2 - 1) * width) + transform.up * ((point.y * 2 - 1) * height));
 		}
 	}
