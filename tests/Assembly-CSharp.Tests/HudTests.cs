@@ -5,6 +5,16 @@ using Xunit;
 // Jobs 5 to 7: HUD windows, the icon cycler and the trigger messages.
 public class HudTests : SceneTest
 {
+	// The two grid messages that the "p" key hides, on enter and on exit.
+	static (msgGame_LandGrid, PhotoGridMessage) GridMessages()
+	{
+		msgGame_LandGrid landGrid = Add<msgGame_LandGrid>("landGrid");
+		landGrid.someMessage = "land grid";
+		PhotoGridMessage photoGrid = Add<PhotoGridMessage>("photoGrid");
+		photoGrid.someMessage = "photo grid";
+		return (landGrid, photoGrid);
+	}
+
 	[Fact]
 	public void HudWindowsShowTheirContent()
 	{
@@ -32,9 +42,7 @@ public class HudTests : SceneTest
 		Assert.Contains("Label (1200, 1040, 50, 50) Battery[0]", GUI.drawn);
 		Assert.Contains("Label (1200, 1040, 0, 50) Welcome to the Lower East Side of the Galay kid !", GUI.drawn);
 
-		Application.LoadLevel("");
-		Screen.width = 960;
-		Screen.height = 600;
+		FreshScene(960, 600);
 		Add<DigCamDisplay>("digCam");
 		Assert.Contains("Label (240, 555, 285, 113) digCam", Frame());
 	}
@@ -54,10 +62,7 @@ public class HudTests : SceneTest
 	[Fact]
 	public void TriggersShowTheirMessages()
 	{
-		msgGame_LandGrid landGrid = Add<msgGame_LandGrid>("landGrid");
-		landGrid.someMessage = "land grid";
-		PhotoGridMessage photoGrid = Add<PhotoGridMessage>("photoGrid");
-		photoGrid.someMessage = "photo grid";
+		(msgGame_LandGrid landGrid, PhotoGridMessage photoGrid) = GridMessages();
 		msgGame_YellowWelcome yellow = Add<msgGame_YellowWelcome>("yellow");
 		yellow.someMessage = "yellow welcome";
 		PhotoMessageOverlay overlay = Add<PhotoMessageOverlay>("overlay");
@@ -79,8 +84,7 @@ public class HudTests : SceneTest
 	[Fact]
 	public void TriggersWaitForTheirOwnMessage()
 	{
-		Add<msgGame_LandGrid>("landGrid").someMessage = "land grid";
-		Add<PhotoGridMessage>("photoGrid").someMessage = "photo grid";
+		GridMessages();
 		Add<LandCameraWindow>("landCamera");
 		Frame();
 		Application.sceneObjects[0].SendMessage("OnTriggerExit", null);
@@ -92,10 +96,7 @@ public class HudTests : SceneTest
 	[Fact]
 	public void PKeyHidesTheGridMessagesAndOtherKeysDoNot()
 	{
-		msgGame_LandGrid landGrid = Add<msgGame_LandGrid>("landGrid");
-		landGrid.someMessage = "land grid";
-		PhotoGridMessage photoGrid = Add<PhotoGridMessage>("photoGrid");
-		photoGrid.someMessage = "photo grid";
+		(msgGame_LandGrid landGrid, PhotoGridMessage photoGrid) = GridMessages();
 		landGrid.OnTriggerEnter();
 		photoGrid.OnTriggerExit();
 		Frame(0, 0, KeyCode.Return);

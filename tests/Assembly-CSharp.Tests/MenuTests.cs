@@ -43,16 +43,13 @@ public class MenuTests : SceneTest
 		Frame(1150, 330, KeyCode.Mouse0);
 		Assert.Equal("Jay7-BupdatedLamp", Application.loadedLevelName);
 
-		Application.LoadLevel("");
-		Screen.width = 960;
-		Screen.height = 600;
+		FreshScene(960, 600);
 		Add<LampIntroScreen>("intro");
 		Assert.Contains("Label (0, 0, 960, 600) startPoster", Frame());
 		Frame(340, 550, KeyCode.Mouse0);
 		Assert.Equal("Jay7-BupdatedLamp", Application.loadedLevelName);
 
-		Screen.width = 1920;
-		Screen.height = 1200;
+		FreshScene(1920, 1200);
 		BarricadeStartScreen barricade = Add<BarricadeStartScreen>("barricade");
 		barricade.Main();
 		Assert.Contains("Button (860, 525, 610, 364) startButton", Frame());

@@ -21,6 +21,14 @@ public class RiotTests : SceneTest
 		return piece;
 	}
 
+	// A piece with its script, ahead of the camera at z.
+	static GameObject Piece<T>(string name, float z) where T : Component
+	{
+		GameObject piece = Piece(name, 0, z);
+		Attach<T>(piece);
+		return piece;
+	}
+
 	// The twelve pieces, police 1-4, protestors A-D and journalists 1-4, each at (0, 0, z).
 	static GameObject[] Pieces(params float[] z)
 	{
@@ -117,8 +125,7 @@ public class RiotTests : SceneTest
 	[Fact]
 	public void AimedPoliceShowsItsHitTexture()
 	{
-		GameObject police2 = Piece("sPoliceRiotPiece2", 0, 10);
-		Attach<sPoliceRiotPiece2_high>(police2);
+		GameObject police2 = Piece<sPoliceRiotPiece2_high>("sPoliceRiotPiece2", 10);
 		sClosestPiece1.PoliceRiotPiece2 = 2;
 		sPoliceRiotPiece2_high.RiotPiece2 = 0;
 		RayCastSun8.hitStatus2 = 1;
@@ -130,10 +137,8 @@ public class RiotTests : SceneTest
 	[Fact]
 	public void PoliceTwoAndThreeShowTheirFlagAndHiddenTextures()
 	{
-		GameObject police2 = Piece("sPoliceRiotPiece2", 0, 10);
-		Attach<sPoliceRiotPiece2_high>(police2);
-		GameObject police3 = Piece("sPoliceRiotPiece3", 0, 12);
-		Attach<sPoliceRiotPiece3_high>(police3);
+		GameObject police2 = Piece<sPoliceRiotPiece2_high>("sPoliceRiotPiece2", 10);
+		GameObject police3 = Piece<sPoliceRiotPiece3_high>("sPoliceRiotPiece3", 12);
 		sClosestPiece1.PoliceRiotPiece2 = sClosestPiece1.PoliceRiotPiece3 = 1;
 		sPoliceRiotPiece2_high.RiotPiece2 = sPoliceRiotPiece3_high.RiotPiece3 = 1;
 		Frame();
@@ -148,12 +153,9 @@ public class RiotTests : SceneTest
 	[Fact]
 	public void ProtestorsShowTheirFlagAndAimTextures()
 	{
-		GameObject protestorB = Piece("sProtestorPieceB", 0, 10);
-		Attach<sProtestorPieceB_high>(protestorB);
-		GameObject protestorC = Piece("sProtestorPieceC", 0, 12);
-		Attach<sProtestorPieceC_high>(protestorC);
-		GameObject protestorD = Piece("sProtestorPieceD", 0, 14);
-		Attach<sProtestorPieceD_high>(protestorD);
+		GameObject protestorB = Piece<sProtestorPieceB_high>("sProtestorPieceB", 10);
+		GameObject protestorC = Piece<sProtestorPieceC_high>("sProtestorPieceC", 12);
+		GameObject protestorD = Piece<sProtestorPieceD_high>("sProtestorPieceD", 14);
 		sClosestPiece1.ProtestorPieceB = sClosestPiece1.ProtestorPieceC = sClosestPiece1.ProtestorPieceD = 1;
 		Frame();
 		Assert.Equal(new[] { "anotherTexture3", "anotherTexture3", "anotherTexture3" }, new[] { Texture(protestorB), Texture(protestorC), Texture(protestorD) });
@@ -167,11 +169,9 @@ public class RiotTests : SceneTest
 	[Fact]
 	public void JournalistsShowTheirFlagTextures()
 	{
-		GameObject[] journalists = { Piece("sPhotoJournalistPiece1", 0, 1), Piece("sPhotoJournalistPiece2", 0, 2), Piece("sPhotoJournalistPiece3", 0, 3), Piece("sPhotoJournalistPiece4", 0, 4) };
-		Attach<sPhotoJournalistPiece1_high>(journalists[0]);
-		Attach<sPhotoJournalistPiece2_high>(journalists[1]);
-		Attach<sPhotoJournalistPiece3_high>(journalists[2]);
-		Attach<sPhotoJournalistPiece4_high>(journalists[3]);
+		GameObject[] journalists = {
+			Piece<sPhotoJournalistPiece1_high>("sPhotoJournalistPiece1", 1), Piece<sPhotoJournalistPiece2_high>("sPhotoJournalistPiece2", 2),
+			Piece<sPhotoJournalistPiece3_high>("sPhotoJournalistPiece3", 3), Piece<sPhotoJournalistPiece4_high>("sPhotoJournalistPiece4", 4) };
 		sClosestPiece1.PhotoJournalistPieceW = sClosestPiece1.PhotoJournalistPieceY = 1;
 		sClosestPiece1.PhotoJournalistPieceX = sClosestPiece1.PhotoJournalistPieceZ = 2;
 		Frame();
@@ -203,8 +203,7 @@ public class RiotTests : SceneTest
 	[Fact]
 	public void PoliceOneGoesDownPastFivePresses()
 	{
-		GameObject police1 = Piece("sPoliceRiotPiece1", 0, 10);
-		Attach<sPoliceRiotPiece1_high>(police1);
+		GameObject police1 = Piece<sPoliceRiotPiece1_high>("sPoliceRiotPiece1", 10);
 		sPoliceRiotPiece1_high.RiotPiece1 = sPoliceRiotPiece1_high.RiotPiece1B = sPoliceRiotPiece1_high.RiotPiece1C = 0;
 		ClickPastFive(police1, "Riot1C", () => RayCastSun8.hitStatus1 = 1);
 		Assert.Equal(1, sPoliceRiotPiece1_high.RiotPiece1);
@@ -214,15 +213,13 @@ public class RiotTests : SceneTest
 	public void PoliceFourAndProtestorAGoDownPastFivePresses()
 	{
 		sPoliceRiotPiece4_high.RiotPiece4 = sPoliceRiotPiece4_high.RiotPiece4B = sPoliceRiotPiece4_high.RiotPiece4C = 0;
-		GameObject police4 = Piece("sPoliceRiotPiece4", 0, 10);
-		Attach<sPoliceRiotPiece4_high>(police4);
+		GameObject police4 = Piece<sPoliceRiotPiece4_high>("sPoliceRiotPiece4", 10);
 		ClickPastFive(police4, "Riot4C", () => RayCastSun8.hitStatus4 = 1);
 		Assert.Equal(1, sPoliceRiotPiece4_high.RiotPiece4);
 
 		Application.LoadLevel("");
 		sProtestorPieceA_high.ProtestorA = sProtestorPieceA_high.ProtestorA2 = sProtestorPieceA_high.ProtestorA3 = 0;
-		GameObject protestorA = Piece("sProtestorPieceA", 0, 10);
-		Attach<sProtestorPieceA_high>(protestorA);
+		GameObject protestorA = Piece<sProtestorPieceA_high>("sProtestorPieceA", 10);
 		ClickPastFive(protestorA, "ProtestorA3", () => RayCastSun8.hitStatusA = 1);
 		Assert.Equal(1, sProtestorPieceA_high.ProtestorA);
 	}

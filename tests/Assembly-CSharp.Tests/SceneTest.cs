@@ -14,13 +14,18 @@ public abstract class SceneTest
 
 	protected SceneTest()
 	{
-		Application.LoadLevel("");
-		Screen.width = 1920;
-		Screen.height = 1200;
+		FreshScene(1920, 1200);
 		Time.time = 0;
 		Time.deltaTime = 0.02f;
 		Input.keysDown.Clear();
 		System.Console.SetOut(printed);
+	}
+
+	protected static void FreshScene(int width, int height)
+	{
+		Application.LoadLevel("");
+		Screen.width = width;
+		Screen.height = height;
 	}
 
 	// A GameObject with a script, its textures filled as the inspector would.
