@@ -31,7 +31,7 @@ public class msgGame_YellowWelcome : MonoBehaviour
 		showMessage = true;
 	}
 	
-	public void Main()
+	public void Update()
 	{
 		if (Input.anyKeyDown)
 		{

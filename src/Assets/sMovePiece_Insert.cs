@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class sMovePiece1Left : MonoBehaviour
 {
-	public void Start()
+	public void Update()
 	{
 		if (!(Time.time > 25f))
 		{

@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class sMovePieceUp : MonoBehaviour
 {
-	public void Start()
+	public void Update()
 	{
 		if (!(Time.time > 20f))
 		{

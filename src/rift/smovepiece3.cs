@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class smovepiece3 : MonoBehaviour
 {
-	public void Start()
+	public void Update()
 	{
 		if (!(Time.time > 25))
 		{

@@ -79,6 +79,8 @@ public class HudTests : SceneTest
 		Assert.True(Shows("overlay") && Shows("digCam"));
 		Assert.True(Shows("LAND CAMERA") && Shows("landCamera"));
 		Assert.Contains(GUI.drawn, control => control.Contains("Polaroid"));
+		Frame(0, 0, KeyCode.Q);
+		Assert.False(Shows("yellow welcome") || Shows("overlay"));
 	}
 
 	[Fact]

@@ -53,7 +53,9 @@ public class MenuTests : SceneTest
 		BarricadeStartScreen barricade = Add<BarricadeStartScreen>("barricade");
 		barricade.Main();
 		Assert.Contains("Button (860, 525, 610, 364) startButton", Frame());
-		barricade.loadBarricade = 1;
+		Assert.Contains("Button (860, 525, 610, 364) start2Button", Frame(900, 550, KeyCode.Mouse0));
+		Assert.Equal("", Application.loadedLevelName);
+		Frame(900, 550, KeyCode.Mouse0);
 		Frame();
 		Assert.Equal("aRiot_27", Application.loadedLevelName);
 	}

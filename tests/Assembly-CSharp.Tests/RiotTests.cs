@@ -10,6 +10,7 @@ public class RiotTests : SceneTest
 		sClosestPiece1.camClick = 0;
 		RayCastSun8.hitStatus1 = RayCastSun8.hitStatus2 = RayCastSun8.hitStatus3 = RayCastSun8.hitStatus4 = 0;
 		RayCastSun8.hitStatusA = RayCastSun8.hitStatusB = RayCastSun8.hitStatusC = RayCastSun8.hitStatusD = 0;
+		RayCastSun8.hitStatusW = RayCastSun8.hitStatusX = RayCastSun8.hitStatusY = RayCastSun8.hitStatusZ = 0;
 	}
 
 	// A riot piece tagged by its kind, with a Renderer and a Collider.
@@ -98,12 +99,17 @@ public class RiotTests : SceneTest
 		Camera camera = Attach<Camera>(Add<RayCastSun8>("camera").gameObject);
 		GameObject police2 = Piece("sPoliceRiotPiece2", 0, 10);
 		GameObject protestorC = Piece("sProtestorPieceC", 5, 10);
+		GameObject journalist3 = Piece("sPhotoJournalistPiece3", -5, 10);
+		GameObject journalist4 = Piece("sPhotoJournalistPiece4", 10, 0);
 		RayCastSun8.hitStatus1 = RayCastSun8.hitStatus3 = RayCastSun8.hitStatus4 = 1;
 		RayCastSun8.hitStatusA = RayCastSun8.hitStatusB = RayCastSun8.hitStatusD = 1;
 		AimAt(camera, police2);
 		Assert.Equal(new[] { 0, 1, 0, 0 }, new[] { RayCastSun8.hitStatus1, RayCastSun8.hitStatus2, RayCastSun8.hitStatus3, RayCastSun8.hitStatus4 });
 		AimAt(camera, protestorC);
 		Assert.Equal(new[] { 0, 0, 1, 0 }, new[] { RayCastSun8.hitStatusA, RayCastSun8.hitStatusB, RayCastSun8.hitStatusC, RayCastSun8.hitStatusD });
+		AimAt(camera, journalist3);
+		AimAt(camera, journalist4);
+		Assert.Equal(new[] { 0, 1, 0, 0 }, new[] { RayCastSun8.hitStatusW, RayCastSun8.hitStatusX, RayCastSun8.hitStatusY, RayCastSun8.hitStatusZ });
 	}
 
 	[Fact]

@@ -10,11 +10,12 @@ public class WorldTests : SceneTest
 	}
 
 	[Fact]
-	public void PiecesMoveAtStart()
+	public void PiecesMoveEachFrame()
 	{
 		Component[] pieces = { Add<sMovePiece1Left>("left"), Add<sMovePiece2Right>("right"), Add<sMovePieceUp>("up"), Add<smovepiece3>("three") };
-		Send("Start");
-		Assert.Equal(new[] { new Vector3(-0.02f, 0, 0), new Vector3(0, 0, 0.02f), new Vector3(0, 0.02f, 0), new Vector3(0, 0.02f, 0) }, Positions(pieces));
+		Frame();
+		Frame();
+		Assert.Equal(new[] { new Vector3(-0.04f, 0, 0), new Vector3(0, 0, 0.04f), new Vector3(0, 0.04f, 0), new Vector3(0, 0.04f, 0) }, Positions(pieces));
 	}
 
 	[Fact]
@@ -48,10 +49,10 @@ public class WorldTests : SceneTest
 	{
 		Component[] pieces = { Add<sMovePiece1Left>("left"), Add<sMovePiece2Right>("right"), Add<sMovePieceUp>("up"), Add<smovepiece3>("three") };
 		Time.time = 21;
-		Send("Start");
+		Frame();
 		Assert.Equal(new[] { new Vector3(-0.02f, 0, 0), new Vector3(0, 0, 0.02f), new Vector3(0, 0, 0), new Vector3(0, 0.02f, 0) }, Positions(pieces));
 		Time.time = 26;
-		Send("Start");
+		Frame();
 		Assert.Equal(new[] { new Vector3(-0.02f, 0, 0), new Vector3(0, 0, 0.02f), new Vector3(0, 0, 0), new Vector3(0, 0.02f, 0) }, Positions(pieces));
 
 		sPoliceForward1.fspeed = 2;

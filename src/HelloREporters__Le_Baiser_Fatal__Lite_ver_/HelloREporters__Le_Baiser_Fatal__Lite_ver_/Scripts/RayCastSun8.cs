@@ -101,9 +101,9 @@ public GameObject particle ;
 					hitStatusX = 0 ;
 				}
 				else if (hit.transform.name == "sPhotoJournalistPiece4"){
-					hitStatusZ = 1 ;
+					hitStatusX = 1 ;
 					hitStatusW = 0 ;
-					hitStatusX = 0 ;
+					hitStatusZ = 0 ;
 					hitStatusY = 0 ;
 				}
 				

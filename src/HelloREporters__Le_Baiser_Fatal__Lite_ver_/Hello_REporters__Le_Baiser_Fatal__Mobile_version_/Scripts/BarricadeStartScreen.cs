@@ -45,7 +45,9 @@ GUI.matrix = Matrix4x4 . TRS (new Vector3(0,0,0), Quaternion.identity, new Vecto
 		
 		GUI.Label(new Rect((0), 0, 1920, 1200), startPoster);
 
-		if (GUI.Button (new Rect(Screen.width/2-100, Screen.height/3+125, tempButtonWidth, tempButtonHeight), startButton)){
+		if (startButton == start2Button || GUI.Button (new Rect(Screen.width/2-100, Screen.height/3+125, tempButtonWidth, tempButtonHeight), startButton)){
+			
+			startButton = start2Button;
 			
 			if (GUI.Button (new Rect(Screen.width/2-100, Screen.height/3+125, tempButtonWidth, tempButtonHeight), start2Button)){
 			
