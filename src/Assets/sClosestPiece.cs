@@ -6,11 +6,10 @@ public class sClosestPiece : MonoBehaviour
 {
 	public void Update()
 	{
-		sClosestPiece sClosestPiece2 = this;
-		GameObject gameObject = sClosestPiece2.FindClosestEnemy();
-		if (gameObject != null)
+		GameObject closest = FindClosestEnemy();
+		if (closest != null)
 		{
-			if (gameObject.name == "sPoliceRiotPiece2")
+			if (closest.name == "sPoliceRiotPiece2")
 			{
 				print("Riot!");
 			}

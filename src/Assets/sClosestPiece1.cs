@@ -34,63 +34,61 @@ public class sClosestPiece1 : MonoBehaviour
 	
 	public void Update()
 	{
-		sClosestPiece1 sClosestPiece2 = this;
 		if (Input.GetKeyDown(KeyCode.Mouse0))
 		{
-			camClick = checked(camClick + 1);
+			camClick = camClick + 1;
 		}
-		sClosestPiece2.FindClosestEnemy();
-		sClosestPiece2.pFindClosestEnemy();
-		sClosestPiece2.FindClosestEnemy2();
-		sClosestPiece2.pFindClosestEnemy2();
-		sClosestPiece2.FindClosestEnemy3();
-		sClosestPiece2.pFindClosestEnemy3();
+		FindClosestEnemy();
+		pFindClosestEnemy();
+		FindClosestEnemy2();
+		pFindClosestEnemy2();
+		FindClosestEnemy3();
+		pFindClosestEnemy3();
 	}
 	
 	public void pFindClosestEnemy()
 	{
-		sClosestPiece1 sClosestPiece2 = this;
-		if (sClosestPiece2.FindClosestEnemy().name == "sPoliceRiotPiece1")
+		if (FindClosestEnemy().name == "sPoliceRiotPiece1")
 		{
 			PoliceRiotPiece1 = 2;
 			PoliceRiotPiece2 = 1;
 			PoliceRiotPiece3 = 1;
 			PoliceRiotPiece4 = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy().name != "sPoliceRiotPiece1")
+		else if (FindClosestEnemy().name != "sPoliceRiotPiece1")
 		{
 			PoliceRiotPiece1 = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy().name == "sPoliceRiotPiece2")
+		if (FindClosestEnemy().name == "sPoliceRiotPiece2")
 		{
 			PoliceRiotPiece2 = 2;
 			PoliceRiotPiece1 = 1;
 			PoliceRiotPiece3 = 1;
 			PoliceRiotPiece4 = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy().name != "sPoliceRiotPiece2")
+		else if (FindClosestEnemy().name != "sPoliceRiotPiece2")
 		{
 			PoliceRiotPiece2 = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy().name == "sPoliceRiotPiece3")
+		if (FindClosestEnemy().name == "sPoliceRiotPiece3")
 		{
 			PoliceRiotPiece3 = 2;
 			PoliceRiotPiece1 = 1;
 			PoliceRiotPiece2 = 1;
 			PoliceRiotPiece4 = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy().name != "sPoliceRiotPiece3")
+		else if (FindClosestEnemy().name != "sPoliceRiotPiece3")
 		{
 			PoliceRiotPiece3 = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy().name == "sPoliceRiotPiece4")
+		if (FindClosestEnemy().name == "sPoliceRiotPiece4")
 		{
 			PoliceRiotPiece4 = 2;
 			PoliceRiotPiece1 = 1;
 			PoliceRiotPiece2 = 1;
 			PoliceRiotPiece3 = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy().name != "sPoliceRiotPiece4")
+		else if (FindClosestEnemy().name != "sPoliceRiotPiece4")
 		{
 			PoliceRiotPiece4 = 1;
 		}
@@ -98,44 +96,43 @@ public class sClosestPiece1 : MonoBehaviour
 	
 	public void pFindClosestEnemy2()
 	{
-		sClosestPiece1 sClosestPiece2 = this;
-		if (sClosestPiece2.FindClosestEnemy2().name == "sProtestorPieceA")
+		if (FindClosestEnemy2().name == "sProtestorPieceA")
 		{
 			ProtestorPieceA = 2;
 			ProtestorPieceB = 1;
 			ProtestorPieceC = 1;
 			ProtestorPieceD = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy2().name != "sProtestorPieceA")
+		else if (FindClosestEnemy2().name != "sProtestorPieceA")
 		{
 			ProtestorPieceA = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy2().name == "sProtestorPieceB")
+		if (FindClosestEnemy2().name == "sProtestorPieceB")
 		{
 			ProtestorPieceB = 2;
 			ProtestorPieceA = 1;
 			ProtestorPieceC = 1;
 			ProtestorPieceD = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy2().name == "sProtestorPieceC")
+		if (FindClosestEnemy2().name == "sProtestorPieceC")
 		{
 			ProtestorPieceC = 2;
 			ProtestorPieceA = 1;
 			ProtestorPieceB = 1;
 			ProtestorPieceD = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy2().name != "sProtestorPieceC")
+		else if (FindClosestEnemy2().name != "sProtestorPieceC")
 		{
 			ProtestorPieceC = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy2().name == "sProtestorPieceD")
+		if (FindClosestEnemy2().name == "sProtestorPieceD")
 		{
 			ProtestorPieceD = 2;
 			ProtestorPieceA = 1;
 			ProtestorPieceB = 1;
 			ProtestorPieceC = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy2().name != "sProtestorPieceD")
+		else if (FindClosestEnemy2().name != "sProtestorPieceD")
 		{
 			ProtestorPieceD = 1;
 		}
@@ -143,48 +140,47 @@ public class sClosestPiece1 : MonoBehaviour
 	
 	public void pFindClosestEnemy3()
 	{
-		sClosestPiece1 sClosestPiece2 = this;
-		if (sClosestPiece2.FindClosestEnemy3().name == "sPhotoJournalistPiece1")
+		if (FindClosestEnemy3().name == "sPhotoJournalistPiece1")
 		{
 			PhotoJournalistPieceW = 2;
 			PhotoJournalistPieceX = 1;
 			PhotoJournalistPieceY = 1;
 			PhotoJournalistPieceZ = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy3().name != "sPhotoJournalistPiece1")
+		else if (FindClosestEnemy3().name != "sPhotoJournalistPiece1")
 		{
 			PhotoJournalistPieceW = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy3().name == "sPhotoJournalistPiece2")
+		if (FindClosestEnemy3().name == "sPhotoJournalistPiece2")
 		{
 			PhotoJournalistPieceX = 2;
 			PhotoJournalistPieceW = 1;
 			PhotoJournalistPieceY = 1;
 			PhotoJournalistPieceZ = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy3().name != "sPhotoJournalistPiece2")
+		else if (FindClosestEnemy3().name != "sPhotoJournalistPiece2")
 		{
 			PhotoJournalistPieceX = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy3().name == "sPhotoJournalistPiece3")
+		if (FindClosestEnemy3().name == "sPhotoJournalistPiece3")
 		{
 			PhotoJournalistPieceY = 2;
 			PhotoJournalistPieceW = 1;
 			PhotoJournalistPieceX = 1;
 			PhotoJournalistPieceZ = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy3().name != "sPhotoJournalistPiece3")
+		else if (FindClosestEnemy3().name != "sPhotoJournalistPiece3")
 		{
 			PhotoJournalistPieceY = 1;
 		}
-		if (sClosestPiece2.FindClosestEnemy3().name == "sPhotoJournalistPiece4")
+		if (FindClosestEnemy3().name == "sPhotoJournalistPiece4")
 		{
 			PhotoJournalistPieceZ = 2;
 			PhotoJournalistPieceW = 1;
 			PhotoJournalistPieceX = 1;
 			PhotoJournalistPieceY = 1;
 		}
-		else if (sClosestPiece2.FindClosestEnemy3().name != "sPhotoJournalistPiece4")
+		else if (FindClosestEnemy3().name != "sPhotoJournalistPiece4")
 		{
 			PhotoJournalistPieceZ = 1;
 		}
@@ -264,8 +260,7 @@ public class sClosestPiece1 : MonoBehaviour
 	
 	public void Main()
 	{
-		sClosestPiece1 sClosestPiece2 = this;
-		sClosestPiece2.FindClosestEnemy();
-		policeRiotPieceCount = checked(sPoliceRiotPiece1_high.RiotPiece1 + sPoliceRiotPiece2_high.RiotPiece2 + sPoliceRiotPiece3_high.RiotPiece3 + sPoliceRiotPiece4_high.RiotPiece4);
+		FindClosestEnemy();
+		policeRiotPieceCount = sPoliceRiotPiece1_high.RiotPiece1 + sPoliceRiotPiece2_high.RiotPiece2 + sPoliceRiotPiece3_high.RiotPiece3 + sPoliceRiotPiece4_high.RiotPiece4;
 	}
 }
