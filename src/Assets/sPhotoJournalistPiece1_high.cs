@@ -14,18 +14,17 @@ public class sPhotoJournalistPiece1_high : MonoBehaviour
 	
 	public void Update()
 	{
-		bool flag = true;
-		if (renderer.isVisible == flag && sClosestPiece1.PhotoJournalistPieceW == 1)
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceW == 1)
 		{
 			renderer.material.mainTexture = anotherTexture3;
 			JournalPiece1 = 0;
 		}
-		if (renderer.isVisible == flag && !(sClosestPiece1.PhotoJournalistPieceW == 1))
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceW != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			JournalPiece1 = 1;
 		}
-		if (!(renderer.isVisible == flag) && !(sClosestPiece1.PhotoJournalistPieceW == 1))
+		if (!renderer.isVisible && sClosestPiece1.PhotoJournalistPieceW != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			JournalPiece1 = 0;

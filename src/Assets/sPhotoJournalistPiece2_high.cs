@@ -12,18 +12,17 @@ public class sPhotoJournalistPiece2_high : MonoBehaviour
 	
 	public void Update()
 	{
-		bool flag = true;
-		if (renderer.isVisible == flag && sClosestPiece1.PhotoJournalistPieceX == 1)
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceX == 1)
 		{
 			renderer.material.mainTexture = anotherTexture3;
 			JournalPiece2 = 0;
 		}
-		if (renderer.isVisible == flag && !(sClosestPiece1.PhotoJournalistPieceX == 1))
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceX != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			JournalPiece2 = 1;
 		}
-		if (!(renderer.isVisible == flag) && !(sClosestPiece1.PhotoJournalistPieceX == 1))
+		if (!renderer.isVisible && sClosestPiece1.PhotoJournalistPieceX != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			JournalPiece2 = 0;

@@ -12,16 +12,15 @@ public class sPhotoJournalistPiece3_high : MonoBehaviour
 	
 	public void Update()
 	{
-		bool flag = true;
-		if (renderer.isVisible == flag && sClosestPiece1.PhotoJournalistPieceY == 1)
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceY == 1)
 		{
 			renderer.material.mainTexture = anotherTexture3;
 		}
-		if (renderer.isVisible == flag && !(sClosestPiece1.PhotoJournalistPieceY == 1))
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceY != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 		}
-		if (!(renderer.isVisible == flag) && !(sClosestPiece1.PhotoJournalistPieceY == 1))
+		if (!renderer.isVisible && sClosestPiece1.PhotoJournalistPieceY != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 		}

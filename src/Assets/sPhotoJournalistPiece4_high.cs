@@ -12,18 +12,17 @@ public class sPhotoJournalistPiece4_high : MonoBehaviour
 	
 	public void Update()
 	{
-		bool flag = true;
-		if (renderer.isVisible == flag && sClosestPiece1.PhotoJournalistPieceZ == 1)
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceZ == 1)
 		{
 			renderer.material.mainTexture = anotherTexture3;
 			JournalPiece4 = 0;
 		}
-		if (renderer.isVisible == flag && !(sClosestPiece1.PhotoJournalistPieceZ == 1))
+		if (renderer.isVisible && sClosestPiece1.PhotoJournalistPieceZ != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			JournalPiece4 = 1;
 		}
-		if (!(renderer.isVisible == flag) && !(sClosestPiece1.PhotoJournalistPieceZ == 1))
+		if (!renderer.isVisible && sClosestPiece1.PhotoJournalistPieceZ != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			JournalPiece4 = 0;

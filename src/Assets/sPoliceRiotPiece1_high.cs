@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Boo.Lang.Runtime;
 
 [Serializable]
 public class sPoliceRiotPiece1_high : MonoBehaviour
@@ -18,18 +19,16 @@ public class sPoliceRiotPiece1_high : MonoBehaviour
 	
 	public void Update()
 	{
-		bool flag = true;
-		if (renderer.isVisible == flag && RayCastSun8.hitStatus1 == 1)
+		if (renderer.isVisible && RayCastSun8.hitStatus1 == 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			RiotPiece1B = 1;
 		}
-		if (renderer.isVisible == flag && RiotPiece1B == 1 && Input.GetKeyDown(KeyCode.Mouse0))
+		if (renderer.isVisible && RiotPiece1B == 1 && Input.GetKeyDown(KeyCode.Mouse0))
 		{
-			RiotPiece1C = checked(1 + RiotPiece1C);
+			RiotPiece1C = 1 + RiotPiece1C;
 			print("Riot1C");
-			Texture2D[] array = anotherTexture5;
-			renderer.material.mainTexture = array[Boo.Lang.Runtime.RuntimeServices.NormalizeArrayIndex(array, RiotPiece1C)];
+			renderer.material.mainTexture = anotherTexture5[RuntimeServices.NormalizeArrayIndex(anotherTexture5, RiotPiece1C)];
 		}
 		if (RiotPiece1C > 5)
 		{

@@ -12,18 +12,17 @@ public class sPoliceRiotPiece3_high : MonoBehaviour
 	
 	public void Update()
 	{
-		bool flag = true;
-		if (renderer.isVisible == flag && sClosestPiece1.PoliceRiotPiece3 == 1)
+		if (renderer.isVisible && sClosestPiece1.PoliceRiotPiece3 == 1)
 		{
 			renderer.material.mainTexture = anotherTexture3;
 			RiotPiece3 = 0;
 		}
-		if (renderer.isVisible == flag && RayCastSun8.hitStatus3 == 1)
+		if (renderer.isVisible && RayCastSun8.hitStatus3 == 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			RiotPiece3 = 1;
 		}
-		if (!(renderer.isVisible == flag) && !(sClosestPiece1.PoliceRiotPiece3 == 1))
+		if (!renderer.isVisible && sClosestPiece1.PoliceRiotPiece3 != 1)
 		{
 			renderer.material.mainTexture = anotherTexture4;
 			RiotPiece3 = 0;

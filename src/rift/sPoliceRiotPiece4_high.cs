@@ -18,30 +18,25 @@ public class sPoliceRiotPiece4_high : MonoBehaviour
 	// Update is called once per frame
 	public void Update()
 	{
-		bool visibleOnCamera = true;
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatus4 == 1)
+		if (renderer.isVisible && RayCastSun8.hitStatus4 == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			renderer.material.mainTexture = anotherTexture4;
 			RiotPiece4B = 1;
 		}
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RiotPiece4B == 1 && Input.GetKeyDown(KeyCode.Mouse0))
+		if (renderer.isVisible && RiotPiece4B == 1 && Input.GetKeyDown(KeyCode.Mouse0))
 		{
-			RiotPiece4C = checked(1 + RiotPiece4C);
+			RiotPiece4C = 1 + RiotPiece4C;
 			print("Riot4C");
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture5[RuntimeServices.NormalizeArrayIndex(anotherTexture5, RiotPiece4C)];
+			renderer.material.mainTexture = anotherTexture5[RuntimeServices.NormalizeArrayIndex(anotherTexture5, RiotPiece4C)];
 		}
 		if (RiotPiece4C > 5)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			renderer.material.mainTexture = anotherTexture3;
 			RiotPiece4 = 1;
 		}
 	}
 
 	public void Main()
-	{
-	}
-
-	public sPoliceRiotPiece4_high()
 	{
 	}
 }

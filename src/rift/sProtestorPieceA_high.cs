@@ -18,30 +18,25 @@ public class sProtestorPieceA_high : MonoBehaviour
 	// Update is called once per frame
 	public void Update()
 	{
-		bool visibleOnCamera = true;
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatusA == 1)
+		if (renderer.isVisible && RayCastSun8.hitStatusA == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			renderer.material.mainTexture = anotherTexture4;
 			ProtestorA2 = 1;
 		}
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && ProtestorA2 == 1 && Input.GetKeyDown(KeyCode.Mouse0))
+		if (renderer.isVisible && ProtestorA2 == 1 && Input.GetKeyDown(KeyCode.Mouse0))
 		{
-			ProtestorA3 = checked(1 + ProtestorA3);
+			ProtestorA3 = 1 + ProtestorA3;
 			print("ProtestorA3");
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture5[RuntimeServices.NormalizeArrayIndex(anotherTexture5, ProtestorA3)];
+			renderer.material.mainTexture = anotherTexture5[RuntimeServices.NormalizeArrayIndex(anotherTexture5, ProtestorA3)];
 		}
 		if (ProtestorA3 > 5)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			renderer.material.mainTexture = anotherTexture3;
 			ProtestorA = 1;
 		}
 	}
 
 	public void Main()
-	{
-	}
-
-	public sProtestorPieceA_high()
 	{
 	}
 }

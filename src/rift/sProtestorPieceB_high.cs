@@ -14,28 +14,23 @@ public class sProtestorPieceB_high : MonoBehaviour
 	// Update is called once per frame
 	public void Update()
 	{
-		bool visibleOnCamera = true;
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && sClosestPiece1.ProtestorPieceB == 1)
+		if (renderer.isVisible && sClosestPiece1.ProtestorPieceB == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			renderer.material.mainTexture = anotherTexture3;
 			ProtestorB = 0;
 		}
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatusB == 1)
+		if (renderer.isVisible && RayCastSun8.hitStatusB == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			renderer.material.mainTexture = anotherTexture4;
 			ProtestorB = 1;
 		}
-		if (((Renderer) GetComponent("Renderer")).isVisible != visibleOnCamera && sClosestPiece1.ProtestorPieceB != 1)
+		if (!renderer.isVisible && sClosestPiece1.ProtestorPieceB != 1)
 		{
 			ProtestorB = 0;
 		}
 	}
 
 	public void Main()
-	{
-	}
-
-	public sProtestorPieceB_high()
 	{
 	}
 }

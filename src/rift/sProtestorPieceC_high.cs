@@ -14,28 +14,23 @@ public class sProtestorPieceC_high : MonoBehaviour
 	// Update is called once per frame
 	public void Update()
 	{
-		bool visibleOnCamera = true;
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && sClosestPiece1.ProtestorPieceC == 1)
+		if (renderer.isVisible && sClosestPiece1.ProtestorPieceC == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			renderer.material.mainTexture = anotherTexture3;
 			ProtestorC = 0;
 		}
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatusC == 1)
+		if (renderer.isVisible && RayCastSun8.hitStatusC == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			renderer.material.mainTexture = anotherTexture4;
 			ProtestorC = 1;
 		}
-		if (((Renderer) GetComponent("Renderer")).isVisible != visibleOnCamera && sClosestPiece1.ProtestorPieceC != 1)
+		if (!renderer.isVisible && sClosestPiece1.ProtestorPieceC != 1)
 		{
 			ProtestorC = 0;
 		}
 	}
 
 	public void Main()
-	{
-	}
-
-	public sProtestorPieceC_high()
 	{
 	}
 }

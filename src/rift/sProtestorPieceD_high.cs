@@ -15,24 +15,19 @@ public class sProtestorPieceD_high : MonoBehaviour
 	// Update is called once per frame
 	public void Update()
 	{
-		bool visibleOnCamera = true;
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && sClosestPiece1.ProtestorPieceD == 1)
+		if (renderer.isVisible && sClosestPiece1.ProtestorPieceD == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture3;
+			renderer.material.mainTexture = anotherTexture3;
 			ProtestorD = 0;
 		}
-		if (((Renderer) GetComponent("Renderer")).isVisible == visibleOnCamera && RayCastSun8.hitStatusD == 1)
+		if (renderer.isVisible && RayCastSun8.hitStatusD == 1)
 		{
-			((Renderer) GetComponent("Renderer")).material.mainTexture = anotherTexture4;
+			renderer.material.mainTexture = anotherTexture4;
 			ProtestorD = 1;
 		}
 	}
 
 	public void Main()
-	{
-	}
-
-	public sProtestorPieceD_high()
 	{
 	}
 }
