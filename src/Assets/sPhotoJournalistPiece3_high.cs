@@ -8,7 +8,7 @@ public class sPhotoJournalistPiece3_high : MonoBehaviour
 	
 	public Texture2D anotherTexture4;
 	
-	public static int JournalPiece1 = 0;
+	public static int JournalPiece3 = 0;
 	
 	public void Update()
 	{
