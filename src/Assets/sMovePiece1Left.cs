@@ -6,10 +6,9 @@ public class sMovePiece1Left : MonoBehaviour
 {
 	public void Update()
 	{
-		if (!(Time.time > 25f))
+		if (Time.time <= 25f)
 		{
-			float num = Time.deltaTime * -1;
-			transform.Translate(num, 0, 0);
+			transform.Translate(-Time.deltaTime, 0, 0);
 		}
 	}
 	

@@ -6,10 +6,9 @@ public class sMovePiece2Right : MonoBehaviour
 {
 	public void Update()
 	{
-		if (!(Time.time > 25f))
+		if (Time.time <= 25f)
 		{
-			float num = Time.deltaTime * 1;
-			transform.Translate(0, 0, num);
+			transform.Translate(0, 0, Time.deltaTime);
 		}
 	}
 	

@@ -6,10 +6,9 @@ public class sMovePieceUp : MonoBehaviour
 {
 	public void Update()
 	{
-		if (!(Time.time > 20f))
+		if (Time.time <= 20f)
 		{
-			float num = Time.deltaTime * 1;
-			transform.Translate(0, num, 0);
+			transform.Translate(0, Time.deltaTime, 0);
 		}
 	}
 	

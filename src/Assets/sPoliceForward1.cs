@@ -20,7 +20,7 @@ public class sPoliceForward1 : MonoBehaviour
 		{
 			if (fspeed <= 10)
 			{
-				fspeed = checked(fspeed - sClosestPiece1.camClick / 10);
+				fspeed = fspeed - sClosestPiece1.camClick / 10;
 			}
 		}
 		if (sClosestPiece1.camClick == 10)
@@ -29,10 +29,9 @@ public class sPoliceForward1 : MonoBehaviour
 			sClosestPiece1.camClick = 0;
 			transform.LookAt(target, worldUp);
 		}
-		if (!(Time.time > 10f))
+		if (Time.time <= 10f)
 		{
-			float num = Time.deltaTime * fspeed;
-			transform.Translate(0, num, 0);
+			transform.Translate(0, Time.deltaTime * fspeed, 0);
 		}
 	}
 	

@@ -6,18 +6,13 @@ public class smovepiece3 : MonoBehaviour
 {
 	public void Update()
 	{
-		if (!(Time.time > 25))
+		if (Time.time <= 25)
 		{
-			float CompassMove = Time.deltaTime * 1;
-			transform.Translate(0, CompassMove, 0);
+			transform.Translate(0, Time.deltaTime, 0);
 		}
 	}
 
 	public void Main()
-	{
-	}
-
-	public smovepiece3()
 	{
 	}
 }
