@@ -21,8 +21,8 @@ public class msgGame_LandGrid : MonoBehaviour
 		if (showMessage)
 		{
 			GUI.Label(someRect, someMessage);
-			GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3((float)Screen.width / nativeHorizontalResolution, (float)Screen.height / nativeVerticalResolution, 1f));
-			GUI.Label(new Rect((float)(Screen.width / 3), 110f, 1570f, 726f), photoGrid_landCamera_2);
+			GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / nativeHorizontalResolution, Screen.height / nativeVerticalResolution, 1f));
+			GUI.Label(new Rect(Screen.width / 3, 110f, 1570f, 726f), photoGrid_landCamera_2);
 		}
 		if (Event.current.Equals(Event.KeyboardEvent("p")))
 		{

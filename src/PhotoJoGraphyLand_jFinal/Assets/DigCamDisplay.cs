@@ -12,8 +12,8 @@ public class DigCamDisplay : MonoBehaviour
 	
 	public void OnGUI()
 	{
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3((float)Screen.width / nativeHorizontalResolution, (float)Screen.height / nativeVerticalResolution, 1f));
-		GUI.Label(new Rect((float)(Screen.width - Screen.width / 2), 1110f, 570f, 226f), digCam);
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / nativeHorizontalResolution, Screen.height / nativeVerticalResolution, 1f));
+		GUI.Label(new Rect(Screen.width - Screen.width / 2, 1110f, 570f, 226f), digCam);
 	}
 	
 	public void Main()

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Boo.Lang.Runtime;
 
 [Serializable]
 public class IconCycler : MonoBehaviour
@@ -20,21 +21,19 @@ public class IconCycler : MonoBehaviour
 	{
 		if (Input.GetKeyDown(KeyCode.Return))
 		{
-			iconCount = checked(iconCount + 1);
+			iconCount = iconCount + 1;
 		}
 	}
 	
 	public void OnGUI()
 	{
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3((float)Screen.width / nativeHorizontalResolution, (float)Screen.height / nativeVerticalResolution, 1f));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / nativeHorizontalResolution, Screen.height / nativeVerticalResolution, 1f));
 		windowRect = GUI.Window(0, windowRect, WindowFunction, string.Empty);
 	}
 	
 	public void WindowFunction(int windowID)
 	{
-		Rect position = new Rect(0, 0, 392f, 758f);
-		Texture2D[] icon = Icon;
-		GUI.Label(position, icon[Boo.Lang.Runtime.RuntimeServices.NormalizeArrayIndex(icon, iconCount)]);
+		GUI.Label(new Rect(0, 0, 392f, 758f), Icon[RuntimeServices.NormalizeArrayIndex(Icon, iconCount)]);
 	}
 	
 	public void Main()

@@ -21,8 +21,8 @@ public class PhotoMessageOverlay : MonoBehaviour
 		if (showMessage)
 		{
 			GUI.Label(someRect, someMessage);
-			GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3((float)Screen.width / nativeHorizontalResolution, (float)Screen.height / nativeVerticalResolution, 1f));
-			GUI.Label(new Rect((float)(Screen.width - Screen.width / 2), 1110f, 570f, 226f), digCam);
+			GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / nativeHorizontalResolution, Screen.height / nativeVerticalResolution, 1f));
+			GUI.Label(new Rect(Screen.width - Screen.width / 2, 1110f, 570f, 226f), digCam);
 		}
 	}
 	

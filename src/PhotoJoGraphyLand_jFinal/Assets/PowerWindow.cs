@@ -20,7 +20,7 @@ public class PowerWindow : MonoBehaviour
 	
 	public void OnGUI()
 	{
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3((float)Screen.width / nativeHorizontalResolution, (float)Screen.height / nativeVerticalResolution, 1f));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / nativeHorizontalResolution, Screen.height / nativeVerticalResolution, 1f));
 		GUI.skin = mSpacePhoto;
 		windowRect1 = GUI.Window(0, windowRect1, WindowFunction, "Power");
 	}
