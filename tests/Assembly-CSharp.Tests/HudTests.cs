@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 5 to 7: HUD windows, the icon cycler and the trigger messages.
+// HUD windows, the icon cycler and the trigger messages.
 public class HudTests : SceneTest
 {
 	// The two grid messages that the "p" key hides, on enter and on exit.

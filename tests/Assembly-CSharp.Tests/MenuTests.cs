@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 4: the start menus and screens.
+// The start menus and screens.
 public class MenuTests : SceneTest
 {
 	[Fact]

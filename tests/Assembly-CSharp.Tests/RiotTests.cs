@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 8 to 10: the riot scene's nearest pieces, camera aim and piece reactions.
+// The riot scene's nearest pieces, camera aim and piece reactions.
 public class RiotTests : SceneTest
 {
 	public RiotTests()

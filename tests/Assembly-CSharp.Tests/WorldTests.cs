@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 11 and 12: movement and water.
+// Movement and water.
 public class WorldTests : SceneTest
 {
 	static Vector3[] Positions(params Component[] pieces)
